@@ -409,7 +409,7 @@ namespace DalleNo
 			txtFile.Text = "Loading ......";
 			try
 			{
-				string text = "https://www.rc-vendor.example/firmware/" + cmbFile.Text + ".jpg";
+				string text = Properties.Settings.Default.FirmwareServerUrl + cmbFile.Text + ".jpg";
 				string text2 = Path.Combine(Application.StartupPath, "temp.ini");
 				FileInfo fileInfo = new FileInfo(text2);
 				if (fileInfo.Exists)
@@ -437,7 +437,7 @@ namespace DalleNo
 		private void cmdFlash_Click(object sender, EventArgs e)
 		{
 			txtFile.Text = "Flashing ESC firmware list now......";
-			string text = "https://www.rc-vendor.example/firmware/updatefile.txt";
+			string text = Properties.Settings.Default.FirmwareServerUrl + "updatefile.txt";
 			string text2 = Application.StartupPath.ToString() + "/updatefile.ini";
 			if (URLDownloadToFile(null, text, text2, 0, IntPtr.Zero) == 0)
 			{
@@ -447,6 +447,23 @@ namespace DalleNo
 			else
 			{
 				txtFile.AppendText("\nInternet Connection Error!");
+			}
+		}
+
+		// A managed download in place of urlmon's, with its signature: 0 on success.
+		private static int URLDownloadToFile(object pCaller, string szURL, string szFileName, int dwReserved, IntPtr lpfnCB)
+		{
+			try
+			{
+				using (System.Net.WebClient webClient = new System.Net.WebClient())
+				{
+					webClient.DownloadFile(szURL, szFileName);
+				}
+				return 0;
+			}
+			catch (Exception)
+			{
+				return -1;
 			}
 		}
 

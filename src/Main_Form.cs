@@ -7,6 +7,49 @@ namespace DalleNo
 {
     public partial class Main_Form : System.Windows.Forms.Form
     {
+        private const string CloseButtonText = "Close";
+        private const string ErrorTitle = "Error";
+        private const int WM_DEVICECHANGE = 0x0219;
+        private const int DBT_CONFIGCHANGECANCELED = 0x0019;
+
+        private byte[] byteData = new byte[80];
+        private byte[] FileName = new byte[32];
+        private char receivedChar;
+        private int iWaitChar = 1;
+        private int TabValue;
+        private int lFile;
+        private byte[] FlashBuf;
+        private string firmware_file_name;
+        private int iPageByte = 64;
+        private int iPage;
+        private int iPageMax;
+        private int iErr;
+        private double dTime;
+        private bool EncryptFG;
+        private int ESCconnectTime;
+        private DataLoggerForm dataLoggerForm;
+
+        public Main_Form()
+        {
+            InitializeComponent();
+            InitPortNames();
+            // Mono's Windows Forms has no DeviceDpi or DpiChanged, which the scalable layout needs.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                ScrollableWindowLayout.Apply(this, pnlMain, new System.Drawing.Size(1000, 700), cmbPort);
+            }
+        }
+
+        private void InitPortNames()
+        {
+            cmbPort.Items.Clear();
+            cmbPort.Items.AddRange(SerialPort.GetPortNames());
+            if (cmbPort.Items.Count > 0)
+            {
+                cmbPort.SelectedIndex = 0;
+            }
+        }
+
         /// <summary>
         /// Repairs change byteData in memory only. Each repair adds one line to the list, and an
         /// empty list means nothing was changed.
@@ -138,6 +181,40 @@ namespace DalleNo
 
             rtbState.Text = rtbState.Text + Environment.NewLine + Environment.NewLine + message;
             MessageBox.Show(message, "ESC Parameter Data Repaired", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Factory defaults are the values the repairs fall back to. A radio group without a
+        /// repair default takes its first option.
+        /// </summary>
+        private void SetDefaultValues()
+        {
+            rbnDragBrakeOff.Checked = true;
+            rbnForwardBrake.Checked = true;
+            rbnFrequency8.Checked = true;
+            rbnAccelerationSoft.Checked = true;
+            rbnBatteryLi.Checked = true;
+            rbnLVCReduce.Checked = true;
+            rbnBrakeNormal.Checked = true;
+            rbnRotationCW.Checked = true;
+            rbnABSOff.Checked = true;
+            rbnTimingMonitorOff.Checked = true;
+            rbnTiming0.Checked = true;
+            cmbTimingDegree.Value = 0;
+
+            cmbStartPower.SelectedIndex = 0;
+            cmbIniPoint.SelectedIndex = 0;
+            cmbEndPoint.SelectedIndex = 0;
+            cmbPowerLimitFor.SelectedIndex = 0;
+            cmbPowerLimitRev.SelectedIndex = 0;
+            cmbDelay.SelectedIndex = 0;
+            cmbForPoint.SelectedIndex = 0;
+            cmbRevPoint.SelectedIndex = 0;
+            cmbCellCount.SelectedItem = "Auto";
+            cmbCutOffNi.SelectedIndex = 4;
+            cmbCutOffLi.SelectedIndex = 12;
+            cmbCutOffFe.SelectedIndex = 0;
+            CurrentLimit_numericUpDown.Value = 500;
         }
 
         private void ReadValues()
@@ -557,7 +634,7 @@ namespace DalleNo
 
 
             byteData[42] = (byte)((DateTime.Now.Year - 2024) * 16 + DateTime.Now.Month);
-            byteData[43] = (byte)((DateTime.Now.Day - 2024) * 32 + DateTime.Now.Hour / 3);
+            byteData[43] = (byte)(DateTime.Now.Day * 8 + DateTime.Now.Hour / 3);
 
             // This is the inverse of the read: for example, 300 is written as 47=1 and 46=44. The
             // bytes wrap modulo 256, so counts above 65535 do not fit.
@@ -988,8 +1065,8 @@ namespace DalleNo
             // Firmware update time
             else if (TabValue == 1)
             {
-                // With no firmware loaded, the incoming bytes are discarded, but RecvCmd below is
-                // still called.
+                // With no firmware loaded, the incoming bytes are discarded and RecvCmd is not
+                // called.
                 if (lFile == 0)         // No file selected.
                 {
                     this.Invoke((EventHandler)delegate
@@ -999,6 +1076,7 @@ namespace DalleNo
                     });
 
                     SerialPort1.ReadExisting();
+                    return;
                 }
 
                 Console.WriteLine("11111111111111");
@@ -1083,6 +1161,7 @@ namespace DalleNo
         {
             if (!SerialPort1.IsOpen)
             {
+                SerialPort1.PortName = cmbPort.Text;
                 SerialPort1.Open();
 
                 pbLEDon.Visible = true;

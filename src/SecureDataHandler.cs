@@ -1,5 +1,4 @@
 using InTheHand.Net.Sockets;
-using InTheHand.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;

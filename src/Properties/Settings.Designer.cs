@@ -46,5 +46,17 @@ namespace DalleNo.Properties {
                 this["BluetoothDeviceAddress"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.rc-vendor.example/firmware/")]
+        public string FirmwareServerUrl {
+            get {
+                return ((string)(this["FirmwareServerUrl"]));
+            }
+            set {
+                this["FirmwareServerUrl"] = value;
+            }
+        }
     }
 }
