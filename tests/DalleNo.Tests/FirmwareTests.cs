@@ -105,7 +105,7 @@ namespace DalleNo.Tests
             {
                 esc.SelectTab(1);
                 esc.Open();
-                esc.Send(">");
+                Assert.True(Task.Run(() => esc.Send(">")).Wait(2000));
                 Assert.Empty(esc.Receive(waitMs: 300));
                 Assert.StartsWith("Error! No firmware is loaded!", esc.Text("txtFile"));
             }

@@ -200,6 +200,8 @@ namespace DalleNo.Tests
                 Assert.Equal(new[] { "Values saved successfully.", "Do you want to load Values?\n If yes,your setting will be overwriten!" }, esc.Boxes);
                 Assert.True(esc.IsChecked("rbnDragBrakeLow") && esc.IsChecked("rbnTiming15"));
                 Assert.Equal("6S", esc.Text("cmbCellCount"));
+                esc.Click("clear_work_times_button");
+                Assert.Equal("0", esc.Text("work_times_numericUpDown"));
 
                 string[] lines = File.ReadAllLines(path);
                 lines[13] = ((byte.Parse(lines[13]) + 1) % 256).ToString();
