@@ -1,6 +1,9 @@
+using System;
 using System.ComponentModel;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,6 +63,18 @@ namespace DalleNo.Tests
                 esc.Check("rbnTiming5");
                 Assert.False(Harness.Ui(() => degree.Enabled));
             }
+        }
+
+        [Fact]
+        public void The_instructions_link_finds_an_html_help_file_beside_the_program()
+        {
+            string help = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Main_Form).Assembly.CodeBase).LocalPath), "help.chm");
+            byte[] header = new byte[4];
+            using (FileStream file = File.OpenRead(help))
+            {
+                file.Read(header, 0, header.Length);
+            }
+            Assert.Equal("ITSF", Encoding.ASCII.GetString(header));
         }
     }
 }
