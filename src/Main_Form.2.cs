@@ -246,6 +246,8 @@ namespace DalleNo
 			List<byte> list = new List<byte>();
 			int num = 0;
 			bool flag = false;
+			int num4 = 0;
+			int num6 = 0;
 			foreach (string item in File.ReadLines(filePath))
 			{
 				num++;
@@ -266,18 +268,26 @@ namespace DalleNo
 				default:
 					throw new InvalidDataException($"HEX line {num}: unsupported record type {num3}.");
 				case 4:
+					num4 = (array[4] << 24) + (array[5] << 16);
+					continue;
 				case 5:
 					continue;
 				case 0:
 				{
-					for (int i = 0; i < num2; i++)
+					// Each record lands at its address; the first record's address is the image's
+					// first byte, and gaps are filled with 0xFF.
+					int num5 = num4 + (array[1] << 8) + array[2];
+					if (list.Count == 0)
 					{
-						list.Add(array[4 + i]);
+						num6 = num5;
 					}
-					int num5 = (16 - num2 % 16) % 16;
-					for (int j = 0; j < num5; j++)
+					while (list.Count < num5 - num6 + num2)
 					{
 						list.Add(byte.MaxValue);
+					}
+					for (int i = 0; i < num2; i++)
+					{
+						list[num5 - num6 + i] = array[4 + i];
 					}
 					continue;
 				}
@@ -285,6 +295,8 @@ namespace DalleNo
 					flag = true;
 					continue;
 				case 2:
+					num4 = ((array[4] << 8) + array[5]) * 16;
+					continue;
 				case 3:
 					continue;
 				}
@@ -472,12 +484,14 @@ namespace DalleNo
 			string text = "";
 			try
 			{
-				StreamReader streamReader = new StreamReader(sFile);
-				while ((text = streamReader.ReadLine()) != null)
+				using (StreamReader streamReader = new StreamReader(sFile))
 				{
-					cmbFile.Items.Add(text);
+					cmbFile.Items.Clear();
+					while ((text = streamReader.ReadLine()) != null)
+					{
+						cmbFile.Items.Add(text);
+					}
 				}
-				streamReader.Close();
 			}
 			catch
 			{
@@ -539,7 +553,7 @@ namespace DalleNo
 					
 					this.Invoke((EventHandler)delegate
 					{
-						byte ub = (byte)(iPage * 100 / 112);
+						byte ub = (byte)(iPage * 100 / (iPageMax + 1));
 						if (ub > 100)
 						{
 							ub = 100;
@@ -550,7 +564,7 @@ namespace DalleNo
 						txtFile.Text = "";
 						string text = (dTime / 10.0).ToString() + " Seconds!";
 						txtFile.AppendText("\n Total Time:  " + text);
-						if (iPage >= 112 && iErr == 0)
+						if (iPage > iPageMax && iErr == 0)
 						{
 							Console.WriteLine("固件更新完成");
 							txtFile.AppendText("\n\n Congratulations! Your ESC is updated sucessfully!\n You can disconnect your ESC now!");
@@ -749,6 +763,10 @@ namespace DalleNo
 			catch (Exception ex)
 			{
 				Console.WriteLine("发送数据时出错: " + ex.Message);
+				this.Invoke((EventHandler)delegate
+				{
+					txtFile.AppendText("\nSerial port error! Firmware update failed: " + ex.Message);
+				});
 			}
 		}
 

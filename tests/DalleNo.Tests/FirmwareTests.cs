@@ -33,15 +33,20 @@ namespace DalleNo.Tests
         }
 
         [Fact]
-        public void A_local_hex_file_loads_and_a_broken_one_is_refused()
+        public void A_local_hex_file_loads_at_its_addresses_and_a_broken_one_is_refused()
         {
             using (Harness esc = new Harness())
             {
                 esc.SelectTab(1);
                 Assert.StartsWith("Update Step 1:", esc.Text("txtFile"));
                 LoadLocal(esc, Hex(40));
-                Assert.Equal(48, esc.Get<int>("lFile"));
+                Assert.Equal(40, esc.Get<int>("lFile"));
                 Assert.StartsWith("Firmware loaded successfully: ", esc.Text("txtFile"));
+
+                // Short records, a gap and extended addresses, from a start that is not 0.
+                LoadLocal(esc, string.Join("\n", Record(0, 4, new byte[] { 0, 1 }), Record(0xFFF8, 0, new byte[] { 0, 1, 2, 3, 4, 5, 6, 7 }), Record(0, 4, new byte[] { 0, 2 }),
+                    Record(0, 0, new byte[] { 8, 9, 10, 11, 12, 13, 14, 15 }), Record(0x14, 0, new byte[] { 16, 17, 18, 19 }), Record(0, 1, new byte[0])));
+                Assert.Equal(Enumerable.Range(0, 16).Select(b => (byte)b).Concat(Enumerable.Repeat(byte.MaxValue, 12)).Concat(new byte[] { 16, 17, 18, 19 }), esc.Get<byte[]>("FlashBuf"));
 
                 string hex = Hex(40);
                 LoadLocal(esc, hex.Substring(0, 42) + (hex[42] == '0' ? '1' : '0') + hex.Substring(43));
