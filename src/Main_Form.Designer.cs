@@ -18,8 +18,8 @@ namespace DalleNo
             this.components = new System.ComponentModel.Container();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.imgLogo = new System.Windows.Forms.PictureBox();
-            this.label6 = new System.Windows.Forms.Label();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.lblWebsite = new System.Windows.Forms.Label();
+            this.lnkEnglishWebsite = new System.Windows.Forms.LinkLabel();
             this.lblPort = new System.Windows.Forms.Label();
             this.cmbPort = new System.Windows.Forms.ComboBox();
             this.bnOpenClose = new System.Windows.Forms.Button();
@@ -45,7 +45,7 @@ namespace DalleNo
             this.rtbState = new System.Windows.Forms.RichTextBox();
             this.receivetextDebug = new System.Windows.Forms.TextBox();
             this.btnWriteToESC = new System.Windows.Forms.Button();
-            this.button7 = new System.Windows.Forms.Button();
+            this.btnLoadDefaults = new System.Windows.Forms.Button();
             this.btnSaveValues = new System.Windows.Forms.Button();
             this.btnLoadValues = new System.Windows.Forms.Button();
             this.load_full_button = new System.Windows.Forms.Button();
@@ -94,7 +94,7 @@ namespace DalleNo
             this.rbnTiming25 = new System.Windows.Forms.RadioButton();
             this.rbnTiming30 = new System.Windows.Forms.RadioButton();
             this.rbnTimingOther = new System.Windows.Forms.RadioButton();
-            this.cmbTimingDegree = new System.Windows.Forms.NumericUpDown();
+            this.numTimingDegree = new System.Windows.Forms.NumericUpDown();
             this.lblStartPower = new System.Windows.Forms.Label();
             this.cmbStartPower = new System.Windows.Forms.ComboBox();
             this.lblIniPoint = new System.Windows.Forms.Label();
@@ -130,11 +130,11 @@ namespace DalleNo
             this.ProgressBar1 = new System.Windows.Forms.ProgressBar();
             this.lblPercent = new System.Windows.Forms.Label();
             this.txtFile = new System.Windows.Forms.RichTextBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtDataLoggerStatus = new System.Windows.Forms.TextBox();
             this.OpenDatalogger_button = new System.Windows.Forms.Button();
             this.SerialPort1 = new System.IO.Ports.SerialPort(this.components);
             this.timerOnTime = new System.Windows.Forms.Timer(this.components);
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timerUpdateTime = new System.Windows.Forms.Timer(this.components);
             this.pnlMain.SuspendLayout();
             this.MainTabControl.SuspendLayout();
             this.tabSettings.SuspendLayout();
@@ -156,15 +156,15 @@ namespace DalleNo
             ((System.ComponentModel.ISupportInitialize)(this.pbLEDoff)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbLEDon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.work_times_numericUpDown)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbTimingDegree)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTimingDegree)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CurrentLimit_numericUpDown)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlMain
             // 
             this.pnlMain.Controls.Add(this.imgLogo);
-            this.pnlMain.Controls.Add(this.label6);
-            this.pnlMain.Controls.Add(this.linkLabel1);
+            this.pnlMain.Controls.Add(this.lblWebsite);
+            this.pnlMain.Controls.Add(this.lnkEnglishWebsite);
             this.pnlMain.Controls.Add(this.lblPort);
             this.pnlMain.Controls.Add(this.cmbPort);
             this.pnlMain.Controls.Add(this.bnOpenClose);
@@ -189,28 +189,28 @@ namespace DalleNo
             this.imgLogo.Size = new System.Drawing.Size(160, 44);
             this.imgLogo.TabIndex = 0;
             this.imgLogo.TabStop = false;
-            this.imgLogo.Click += new System.EventHandler(this.imgLogo_Click_1);
+            this.imgLogo.Click += new System.EventHandler(this.imgLogo_Click);
             // 
-            // label6
+            // lblWebsite
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(180, 12);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(130, 13);
-            this.label6.TabIndex = 1;
-            this.label6.Text = "www.rc-vendor.example";
-            this.label6.Click += new System.EventHandler(this.label6_Click);
+            this.lblWebsite.AutoSize = true;
+            this.lblWebsite.Location = new System.Drawing.Point(180, 12);
+            this.lblWebsite.Name = "lblWebsite";
+            this.lblWebsite.Size = new System.Drawing.Size(130, 13);
+            this.lblWebsite.TabIndex = 1;
+            this.lblWebsite.Text = "www.rc-vendor.example";
+            this.lblWebsite.Click += new System.EventHandler(this.lblWebsite_Click);
             // 
-            // linkLabel1
+            // lnkEnglishWebsite
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(180, 34);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(84, 13);
-            this.linkLabel1.TabIndex = 2;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "English website";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.lnkEnglishWebsite.AutoSize = true;
+            this.lnkEnglishWebsite.Location = new System.Drawing.Point(180, 34);
+            this.lnkEnglishWebsite.Name = "lnkEnglishWebsite";
+            this.lnkEnglishWebsite.Size = new System.Drawing.Size(84, 13);
+            this.lnkEnglishWebsite.TabIndex = 2;
+            this.lnkEnglishWebsite.TabStop = true;
+            this.lnkEnglishWebsite.Text = "English website";
+            this.lnkEnglishWebsite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkEnglishWebsite_LinkClicked);
             // 
             // lblPort
             // 
@@ -267,7 +267,7 @@ namespace DalleNo
             this.lnkInstructions.TabIndex = 8;
             this.lnkInstructions.TabStop = true;
             this.lnkInstructions.Text = "Instructions";
-            this.lnkInstructions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkInstructions_LinkClicked_1);
+            this.lnkInstructions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkInstructions_LinkClicked);
             // 
             // LinkWebsite
             // 
@@ -300,7 +300,7 @@ namespace DalleNo
             this.lnkAbout.TabIndex = 11;
             this.lnkAbout.TabStop = true;
             this.lnkAbout.Text = "About";
-            this.lnkAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAbout_LinkClicked_1);
+            this.lnkAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAbout_LinkClicked);
             // 
             // MainTabControl
             // 
@@ -311,7 +311,7 @@ namespace DalleNo
             this.MainTabControl.Name = "MainTabControl";
             this.MainTabControl.Size = new System.Drawing.Size(988, 632);
             this.MainTabControl.TabIndex = 12;
-            this.MainTabControl.SelectedIndexChanged += new System.EventHandler(this.MainTableControl_SelectedIndexChanged);
+            this.MainTabControl.SelectedIndexChanged += new System.EventHandler(this.MainTabControl_SelectedIndexChanged);
             // 
             // tabSettings
             // 
@@ -326,7 +326,7 @@ namespace DalleNo
             this.tabSettings.Controls.Add(this.rtbState);
             this.tabSettings.Controls.Add(this.receivetextDebug);
             this.tabSettings.Controls.Add(this.btnWriteToESC);
-            this.tabSettings.Controls.Add(this.button7);
+            this.tabSettings.Controls.Add(this.btnLoadDefaults);
             this.tabSettings.Controls.Add(this.btnSaveValues);
             this.tabSettings.Controls.Add(this.btnLoadValues);
             this.tabSettings.Controls.Add(this.load_full_button);
@@ -396,7 +396,7 @@ namespace DalleNo
             // 
             // tabDataLogger
             // 
-            this.tabDataLogger.Controls.Add(this.textBox1);
+            this.tabDataLogger.Controls.Add(this.txtDataLoggerStatus);
             this.tabDataLogger.Controls.Add(this.OpenDatalogger_button);
             this.tabDataLogger.Location = new System.Drawing.Point(4, 22);
             this.tabDataLogger.Name = "tabDataLogger";
@@ -538,15 +538,15 @@ namespace DalleNo
             this.btnWriteToESC.UseVisualStyleBackColor = true;
             this.btnWriteToESC.Click += new System.EventHandler(this.btnWriteToESC_Click);
             // 
-            // button7
+            // btnLoadDefaults
             // 
-            this.button7.Location = new System.Drawing.Point(6, 502);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(300, 30);
-            this.button7.TabIndex = 11;
-            this.button7.Text = "Load Factory Default Values";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.btnLoadDefaults.Location = new System.Drawing.Point(6, 502);
+            this.btnLoadDefaults.Name = "btnLoadDefaults";
+            this.btnLoadDefaults.Size = new System.Drawing.Size(300, 30);
+            this.btnLoadDefaults.TabIndex = 11;
+            this.btnLoadDefaults.Text = "Load Factory Default Values";
+            this.btnLoadDefaults.UseVisualStyleBackColor = true;
+            this.btnLoadDefaults.Click += new System.EventHandler(this.btnLoadDefaults_Click);
             // 
             // btnSaveValues
             // 
@@ -990,7 +990,7 @@ namespace DalleNo
             this.grpTiming.Controls.Add(this.rbnTiming25);
             this.grpTiming.Controls.Add(this.rbnTiming30);
             this.grpTiming.Controls.Add(this.rbnTimingOther);
-            this.grpTiming.Controls.Add(this.cmbTimingDegree);
+            this.grpTiming.Controls.Add(this.numTimingDegree);
             this.grpTiming.Location = new System.Drawing.Point(756, 6);
             this.grpTiming.Name = "grpTiming";
             this.grpTiming.Size = new System.Drawing.Size(214, 140);
@@ -1085,20 +1085,20 @@ namespace DalleNo
             this.rbnTimingOther.TabStop = true;
             this.rbnTimingOther.Text = "Other";
             this.rbnTimingOther.UseVisualStyleBackColor = true;
-            this.rbnTimingOther.CheckedChanged += new System.EventHandler(this.rbnTimingOther_CheckedChanged_1);
+            this.rbnTimingOther.CheckedChanged += new System.EventHandler(this.rbnTimingOther_CheckedChanged);
             // 
-            // cmbTimingDegree
+            // numTimingDegree
             // 
-            this.cmbTimingDegree.Enabled = false;
-            this.cmbTimingDegree.Location = new System.Drawing.Point(117, 112);
-            this.cmbTimingDegree.Maximum = new decimal(new int[] {
+            this.numTimingDegree.Enabled = false;
+            this.numTimingDegree.Location = new System.Drawing.Point(117, 112);
+            this.numTimingDegree.Maximum = new decimal(new int[] {
             30,
             0,
             0,
             0});
-            this.cmbTimingDegree.Name = "cmbTimingDegree";
-            this.cmbTimingDegree.Size = new System.Drawing.Size(80, 20);
-            this.cmbTimingDegree.TabIndex = 8;
+            this.numTimingDegree.Name = "numTimingDegree";
+            this.numTimingDegree.Size = new System.Drawing.Size(80, 20);
+            this.numTimingDegree.TabIndex = 8;
             // 
             // lblStartPower
             // 
@@ -1474,7 +1474,7 @@ namespace DalleNo
             this.bnOpenLocalFile.TabIndex = 0;
             this.bnOpenLocalFile.Text = "Open Local Firmware File";
             this.bnOpenLocalFile.UseVisualStyleBackColor = true;
-            this.bnOpenLocalFile.Click += new System.EventHandler(this.bnOpenLocalFile_Click_1);
+            this.bnOpenLocalFile.Click += new System.EventHandler(this.bnOpenLocalFile_Click);
             // 
             // cmdFlash
             // 
@@ -1551,14 +1551,14 @@ namespace DalleNo
             this.txtFile.TabIndex = 8;
             this.txtFile.Text = "";
             // 
-            // textBox1
+            // txtDataLoggerStatus
             // 
-            this.textBox1.Location = new System.Drawing.Point(10, 10);
-            this.textBox1.Multiline = true;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(600, 120);
-            this.textBox1.TabIndex = 0;
+            this.txtDataLoggerStatus.Location = new System.Drawing.Point(10, 10);
+            this.txtDataLoggerStatus.Multiline = true;
+            this.txtDataLoggerStatus.Name = "txtDataLoggerStatus";
+            this.txtDataLoggerStatus.ReadOnly = true;
+            this.txtDataLoggerStatus.Size = new System.Drawing.Size(600, 120);
+            this.txtDataLoggerStatus.TabIndex = 0;
             // 
             // OpenDatalogger_button
             // 
@@ -1577,11 +1577,11 @@ namespace DalleNo
             // timerOnTime
             // 
             this.timerOnTime.Interval = 1000;
-            this.timerOnTime.Tick += new System.EventHandler(this.timerOnTime_Tick_1);
+            this.timerOnTime.Tick += new System.EventHandler(this.timerOnTime_Tick);
             // 
-            // timer1
+            // timerUpdateTime
             // 
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerUpdateTime.Tick += new System.EventHandler(this.timerUpdateTime_Tick);
             // 
             // Main_Form
             // 
@@ -1627,7 +1627,7 @@ namespace DalleNo
             ((System.ComponentModel.ISupportInitialize)(this.pbLEDoff)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbLEDon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.work_times_numericUpDown)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbTimingDegree)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTimingDegree)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CurrentLimit_numericUpDown)).EndInit();
             this.ResumeLayout(false);
 
@@ -1637,8 +1637,8 @@ namespace DalleNo
 
         private System.Windows.Forms.Panel pnlMain;
         private System.Windows.Forms.PictureBox imgLogo;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.Label lblWebsite;
+        private System.Windows.Forms.LinkLabel lnkEnglishWebsite;
         private System.Windows.Forms.Label lblPort;
         private System.Windows.Forms.ComboBox cmbPort;
         private System.Windows.Forms.Button bnOpenClose;
@@ -1664,7 +1664,7 @@ namespace DalleNo
         private System.Windows.Forms.RichTextBox rtbState;
         private System.Windows.Forms.TextBox receivetextDebug;
         private System.Windows.Forms.Button btnWriteToESC;
-        private System.Windows.Forms.Button button7;
+        private System.Windows.Forms.Button btnLoadDefaults;
         private System.Windows.Forms.Button btnSaveValues;
         private System.Windows.Forms.Button btnLoadValues;
         private System.Windows.Forms.Button load_full_button;
@@ -1713,7 +1713,7 @@ namespace DalleNo
         private System.Windows.Forms.RadioButton rbnTiming25;
         private System.Windows.Forms.RadioButton rbnTiming30;
         private System.Windows.Forms.RadioButton rbnTimingOther;
-        private System.Windows.Forms.NumericUpDown cmbTimingDegree;
+        private System.Windows.Forms.NumericUpDown numTimingDegree;
         private System.Windows.Forms.Label lblStartPower;
         private System.Windows.Forms.ComboBox cmbStartPower;
         private System.Windows.Forms.Label lblIniPoint;
@@ -1749,10 +1749,10 @@ namespace DalleNo
         private System.Windows.Forms.ProgressBar ProgressBar1;
         private System.Windows.Forms.Label lblPercent;
         private System.Windows.Forms.RichTextBox txtFile;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox txtDataLoggerStatus;
         private System.Windows.Forms.Button OpenDatalogger_button;
         private System.IO.Ports.SerialPort SerialPort1;
         private System.Windows.Forms.Timer timerOnTime;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timerUpdateTime;
     }
 }

@@ -12,7 +12,7 @@ namespace DalleNo
 {
 	public partial class Main_Form : Form
 	{
-		private void button7_Click(object sender, EventArgs e)
+		private void btnLoadDefaults_Click(object sender, EventArgs e)
 		{
 			DialogResult dialogResult = MessageBox.Show("Do you want to load Values?\n If yes,your setting will be overwriten!", "Confirm Load", MessageBoxButtons.OKCancel);
 			if (dialogResult == DialogResult.OK)
@@ -163,7 +163,7 @@ namespace DalleNo
 			}
 		}
 
-		private void bnOpenLocalFile_Click_1(object sender, EventArgs e)
+		private void bnOpenLocalFile_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "*.hex|*.hex|*.bin|*.bin|*.*|*.*";
@@ -405,13 +405,13 @@ namespace DalleNo
 			iErr = 0;
 			iWaitChar = 1;
 			dTime = 0.0;
-			timer1.Enabled = true;
+			timerUpdateTime.Enabled = true;
 			
 			Console.WriteLine("初始化完成：");
 			Console.WriteLine($"- iPage: {iPage}");
 			Console.WriteLine($"- iErr: {iErr}");
 			Console.WriteLine($"- iWaitChar: {iWaitChar}");
-			Console.WriteLine($"- timer1.Enabled: {timer1.Enabled}");
+			Console.WriteLine($"- timerUpdateTime.Enabled: {timerUpdateTime.Enabled}");
 			Console.WriteLine("点击事件结束");
 		}
 
@@ -770,7 +770,7 @@ namespace DalleNo
 			}
 		}
 
-		private void timer1_Tick(object sender, EventArgs e)
+		private void timerUpdateTime_Tick(object sender, EventArgs e)
 		{
 			dTime += 1.0;
 		}
@@ -779,12 +779,12 @@ namespace DalleNo
 		{
 		}
 
-		private void label6_Click(object sender, EventArgs e)
+		private void lblWebsite_Click(object sender, EventArgs e)
 		{
 			System.Diagnostics.Process.Start("http://www.rc-vendor.example");
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void lnkEnglishWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			System.Diagnostics.Process.Start("http://www.rc-vendor.example/en");
 		}

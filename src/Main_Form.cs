@@ -200,7 +200,7 @@ namespace DalleNo
             rbnABSOff.Checked = true;
             rbnTimingMonitorOff.Checked = true;
             rbnTiming0.Checked = true;
-            cmbTimingDegree.Value = 0;
+            numTimingDegree.Value = 0;
 
             cmbStartPower.SelectedIndex = 0;
             cmbIniPoint.SelectedIndex = 0;
@@ -285,7 +285,7 @@ namespace DalleNo
                     // value into the degree control.
                     default:
                         rbnTimingOther.Checked = true;
-                        cmbTimingDegree.Value = timingValue;
+                        numTimingDegree.Value = timingValue;
                         break;
                 }
             }
@@ -505,7 +505,7 @@ namespace DalleNo
                     // offset of 1.
                     if (rb.TabIndex == 7)  // Other
                     {
-                        byteData[14] = (byte)(cmbTimingDegree.Value + 1);
+                        byteData[14] = (byte)(numTimingDegree.Value + 1);
                     }
                     else
                     {
@@ -649,12 +649,12 @@ namespace DalleNo
             System.Diagnostics.Process.Start("http://www.prolific.com.tw/eng/downloads.asp?ID=31");
         }
 
-        private void imgLogo_Click_1(object sender, EventArgs e)
+        private void imgLogo_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.vendor.example/en");
         }
 
-        private void timerOnTime_Tick_1(object sender, EventArgs e)
+        private void timerOnTime_Tick(object sender, EventArgs e)
         {
             // The value is decremented after it is compared. Starting from 10, the ticks that see
             // 10 down to 3 pass, and the ninth tick, which sees 2, reports a disconnect and stops
@@ -669,7 +669,7 @@ namespace DalleNo
             }
         }
 
-        private void MainTableControl_SelectedIndexChanged(object sender, EventArgs e)
+        private void MainTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             TabValue = MainTabControl.SelectedIndex;
 
@@ -707,7 +707,7 @@ namespace DalleNo
                 dataLoggerForm = new DataLoggerForm(this);
                 dataLoggerForm.FormClosed += DataLoggerForm_FormClosed;
                 dataLoggerForm.Show();
-                textBox1.Text = "The \"Data Logger\" window is open, please do not close the current window. \r\n\r\nIf you need to use other functions, please close the \"Data Logger\" window and ensure that your ESC is powered off.";
+                txtDataLoggerStatus.Text = "The \"Data Logger\" window is open, please do not close the current window. \r\n\r\nIf you need to use other functions, please close the \"Data Logger\" window and ensure that your ESC is powered off.";
             }
         }
 
@@ -716,7 +716,7 @@ namespace DalleNo
             this.MainTabControl.Enabled = true;
             // Clearing the reference allows a later request to create a new logger window.
             dataLoggerForm = null;
-            textBox1.Text = "The \"DataLogger\" window has been closed. \r\n\r\nTo reopen it, please click the button below.";
+            txtDataLoggerStatus.Text = "The \"DataLogger\" window has been closed. \r\n\r\nTo reopen it, please click the button below.";
 
         }
         private void OpenDatalogger_button_Click(object sender, EventArgs e)
@@ -1124,19 +1124,19 @@ namespace DalleNo
         /// <summary>
         /// The degree entry is only editable while "Other" is selected.
         /// </summary>
-        private void rbnTimingOther_CheckedChanged_1(object sender, EventArgs e)
+        private void rbnTimingOther_CheckedChanged(object sender, EventArgs e)
         {
             if (rbnTimingOther.Checked)
             {
-                cmbTimingDegree.Enabled = true;
+                numTimingDegree.Enabled = true;
             }
             else
             {
-                cmbTimingDegree.Enabled = false;
+                numTimingDegree.Enabled = false;
             }
         }
 
-        private void lnkInstructions_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\help.chm");
         }
@@ -1151,7 +1151,7 @@ namespace DalleNo
 
         }
 
-        private void lnkAbout_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkAbout_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             AboutBox1 aboutBox = new AboutBox1();
             aboutBox.Show();

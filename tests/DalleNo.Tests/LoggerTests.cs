@@ -25,7 +25,7 @@ namespace DalleNo.Tests
                         .Select(row => row.Cells.Cast<DataGridViewCell>().Skip(1).Select(cell => cell.Value).ToArray()).ToArray()));
 
                 Harness.Ui(() => logger.Close());
-                Assert.StartsWith("The \"DataLogger\" window has been closed.", esc.Text("textBox1"));
+                Assert.StartsWith("The \"DataLogger\" window has been closed.", esc.Text("txtDataLoggerStatus"));
                 esc.Click("OpenDatalogger_button");
                 Assert.NotSame(logger, Assert.Single(Loggers()));
             }

@@ -57,7 +57,7 @@ namespace DalleNo.Tests
         {
             using (Harness esc = new Harness())
             {
-                NumericUpDown degree = esc.Get<NumericUpDown>("cmbTimingDegree");
+                NumericUpDown degree = esc.Get<NumericUpDown>("numTimingDegree");
                 esc.Check("rbnTimingOther");
                 Assert.True(Harness.Ui(() => degree.Enabled));
                 esc.Check("rbnTiming5");

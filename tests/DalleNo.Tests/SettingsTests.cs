@@ -177,7 +177,7 @@ namespace DalleNo.Tests
         {
             using (Harness esc = Read(Settings()))
             {
-                esc.Click("button7");
+                esc.Click("btnLoadDefaults");
                 Assert.True(new[] { "rbnDragBrakeOff", "rbnForwardBrake", "rbnFrequency8", "rbnAccelerationSoft", "rbnBatteryLi", "rbnLVCReduce",
                     "rbnBrakeNormal", "rbnRotationCW", "rbnABSOff", "rbnTimingMonitorOff", "rbnTiming0" }.All(esc.IsChecked));
                 Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0, 4, 12, 0 }, new[] { "cmbStartPower", "cmbIniPoint", "cmbEndPoint", "cmbPowerLimitFor",
@@ -195,7 +195,7 @@ namespace DalleNo.Tests
             {
                 esc.FilePath = path;
                 esc.Click("btnSaveValues");
-                esc.Click("button7");
+                esc.Click("btnLoadDefaults");
                 esc.Click("btnLoadValues");
                 Assert.Equal(new[] { "Values saved successfully.", "Do you want to load Values?\n If yes,your setting will be overwriten!" }, esc.Boxes);
                 Assert.True(esc.IsChecked("rbnDragBrakeLow") && esc.IsChecked("rbnTiming15"));
