@@ -29,21 +29,19 @@ namespace DalleNo
 			saveFileDialog.Filter = "Text Files (*.txt)|*.txt|All Files (*.*)|*.*";
 			saveFileDialog.DefaultExt = "txt";
 			saveFileDialog.AddExtension = true;
-			string text = "ESC_Parameters_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt";
-			saveFileDialog.FileName = text;
+			saveFileDialog.FileName = "ESC_Parameters_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt";
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				string fileName = saveFileDialog.FileName;
 				try
 				{
 					ValuesToByteData();
-					byte[] array = SecureDataHandler.EncryptWithChecksum(byteData);
+					byte[] encryptedData = SecureDataHandler.EncryptWithChecksum(byteData);
 					using (StreamWriter streamWriter = new StreamWriter(fileName))
 					{
-						byte[] array2 = array;
-						foreach (byte b in array2)
+						foreach (byte b in encryptedData)
 						{
-							streamWriter.WriteLine((int)b);
+							streamWriter.WriteLine(b);
 						}
 					}
 					MessageBox.Show("Values saved successfully.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -66,25 +64,25 @@ namespace DalleNo
 				string fileName = openFileDialog.FileName;
 				try
 				{
-					List<byte> list = new List<byte>();
+					List<byte> fileBytes = new List<byte>();
 					using (StreamReader streamReader = new StreamReader(fileName))
 					{
 						while (!streamReader.EndOfStream)
 						{
-							list.Add(byte.Parse(streamReader.ReadLine()));
+							fileBytes.Add(byte.Parse(streamReader.ReadLine()));
 						}
 					}
-					var (array, source) = SecureDataHandler.DecryptAndVerify(list.ToArray());
-					if (source.Count > 0)
+					var (decryptedData, checksumErrors) = SecureDataHandler.DecryptAndVerify(fileBytes.ToArray());
+					if (checksumErrors.Count > 0)
 					{
 						if (MessageBox.Show("Warning: Data has been modified \nDo you want to continue loading?", "Data Integrity Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 						{
 							return;
 						}
 					}
-					if (array.Length == byteData.Length)
+					if (decryptedData.Length == byteData.Length)
 					{
-						Array.Copy(array, byteData, byteData.Length);
+						Array.Copy(decryptedData, byteData, byteData.Length);
 						ReadValues();
 						foreach (Control control in grpThrottleCurve.Controls)
 						{
@@ -128,22 +126,22 @@ namespace DalleNo
 				string fileName = openFileDialog.FileName;
 				try
 				{
-					List<byte> list = new List<byte>();
+					List<byte> fileBytes = new List<byte>();
 					using (StreamReader streamReader = new StreamReader(fileName))
 					{
 						while (!streamReader.EndOfStream)
 						{
-							list.Add(byte.Parse(streamReader.ReadLine()));
+							fileBytes.Add(byte.Parse(streamReader.ReadLine()));
 						}
 					}
-					var (array, source) = SecureDataHandler.DecryptAndVerify(list.ToArray());
-					if ((source.Contains(46) || source.Contains(47)) && MessageBox.Show("Warning: Work Times value has been modified!\nDo you want to continue loading?", "Work Times Modified", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+					var (decryptedData, checksumErrors) = SecureDataHandler.DecryptAndVerify(fileBytes.ToArray());
+					if ((checksumErrors.Contains(46) || checksumErrors.Contains(47)) && MessageBox.Show("Warning: Work Times value has been modified!\nDo you want to continue loading?", "Work Times Modified", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 					{
 						return;
 					}
-					if (array.Length == byteData.Length)
+					if (decryptedData.Length == byteData.Length)
 					{
-						Array.Copy(array, byteData, byteData.Length);
+						Array.Copy(decryptedData, byteData, byteData.Length);
 						ReadValues();
 						foreach (Control control in grpThrottleCurve.Controls)
 						{
@@ -178,7 +176,7 @@ namespace DalleNo
 				}
 				try
 				{
-					FunctionOpenFile(fileName);
+					LoadFirmwareFile(fileName);
 					txtFile.ForeColor = Color.Black;
 					txtFile.Text = "Firmware loaded successfully: " + fileName;
 					txtFile.AppendText("\nUpdate Step 2:\nConnect your ESC please");
@@ -193,7 +191,7 @@ namespace DalleNo
 			}
 		}
 
-		private void FunctionOpenFile(string sFile)
+		private void LoadFirmwareFile(string sFile)
 		{
 			if (string.IsNullOrWhiteSpace(sFile))
 			{
@@ -231,44 +229,44 @@ namespace DalleNo
 		{
 			using (StreamReader streamReader = new StreamReader(filePath, Encoding.ASCII, true))
 			{
-				int num;
+				int character;
 				do
 				{
-					num = streamReader.Read();
+					character = streamReader.Read();
 				}
-				while (num != -1 && char.IsWhiteSpace((char)num));
-				return num == 58;
+				while (character != -1 && char.IsWhiteSpace((char)character));
+				return character == ':';
 			}
 		}
 
 		private byte[] ReadIntelHexFirmware(string filePath)
 		{
-			List<byte> list = new List<byte>();
-			int num = 0;
-			bool flag = false;
-			int num4 = 0;
-			int num6 = 0;
-			foreach (string item in File.ReadLines(filePath))
+			List<byte> image = new List<byte>();
+			int lineNumber = 0;
+			bool endOfFile = false;
+			int upperAddress = 0;
+			int firstAddress = 0;
+			foreach (string line in File.ReadLines(filePath))
 			{
-				num++;
-				string text = item.Trim();
-				if (text.Length == 0)
+				lineNumber++;
+				string recordText = line.Trim();
+				if (recordText.Length == 0)
 				{
 					continue;
 				}
-				if (flag)
+				if (endOfFile)
 				{
-					throw new InvalidDataException($"HEX line {num}: data appears after the end-of-file record.");
+					throw new InvalidDataException($"HEX line {lineNumber}: data appears after the end-of-file record.");
 				}
-				byte[] array = ParseIntelHexRecord(text, num);
-				int num2 = array[0];
-				int num3 = array[3];
-				switch (num3)
+				byte[] record = ParseIntelHexRecord(recordText, lineNumber);
+				int dataLength = record[0];
+				int recordType = record[3];
+				switch (recordType)
 				{
 				default:
-					throw new InvalidDataException($"HEX line {num}: unsupported record type {num3}.");
+					throw new InvalidDataException($"HEX line {lineNumber}: unsupported record type {recordType}.");
 				case 4:
-					num4 = (array[4] << 24) + (array[5] << 16);
+					upperAddress = (record[4] << 24) + (record[5] << 16);
 					continue;
 				case 5:
 					continue;
@@ -276,36 +274,36 @@ namespace DalleNo
 				{
 					// Each record lands at its address; the first record's address is the image's
 					// first byte, and gaps are filled with 0xFF.
-					int num5 = num4 + (array[1] << 8) + array[2];
-					if (list.Count == 0)
+					int address = upperAddress + (record[1] << 8) + record[2];
+					if (image.Count == 0)
 					{
-						num6 = num5;
+						firstAddress = address;
 					}
-					while (list.Count < num5 - num6 + num2)
+					while (image.Count < address - firstAddress + dataLength)
 					{
-						list.Add(byte.MaxValue);
+						image.Add(byte.MaxValue);
 					}
-					for (int i = 0; i < num2; i++)
+					for (int i = 0; i < dataLength; i++)
 					{
-						list[num5 - num6 + i] = array[4 + i];
+						image[address - firstAddress + i] = record[4 + i];
 					}
 					continue;
 				}
 				case 1:
-					flag = true;
+					endOfFile = true;
 					continue;
 				case 2:
-					num4 = ((array[4] << 8) + array[5]) * 16;
+					upperAddress = ((record[4] << 8) + record[5]) * 16;
 					continue;
 				case 3:
 					continue;
 				}
 			}
-			if (list.Count == 0)
+			if (image.Count == 0)
 			{
 				throw new InvalidDataException("The Intel HEX file contains no data records.");
 			}
-			return list.ToArray();
+			return image.ToArray();
 		}
 
 		private byte[] ParseIntelHexRecord(string line, int lineNumber)
@@ -314,35 +312,34 @@ namespace DalleNo
 			{
 				throw new InvalidDataException($"HEX line {lineNumber}: the record must start with ':'.");
 			}
-			int num = line.Length - 1;
-			if (num < 10 || num % 2 != 0)
+			int digitCount = line.Length - 1;
+			if (digitCount < 10 || digitCount % 2 != 0)
 			{
 				throw new InvalidDataException($"HEX line {lineNumber}: invalid record length.");
 			}
-			byte[] array = new byte[num / 2];
-			for (int i = 0; i < array.Length; i++)
+			byte[] record = new byte[digitCount / 2];
+			for (int i = 0; i < record.Length; i++)
 			{
 				string s = line.Substring(1 + i * 2, 2);
-				if (!byte.TryParse(s, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out array[i]))
+				if (!byte.TryParse(s, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out record[i]))
 				{
 					throw new InvalidDataException($"HEX line {lineNumber}: '{s}' is not hexadecimal data.");
 				}
 			}
-			int num2 = array[0] + 5;
-			if (array.Length != num2)
+			if (record.Length != record[0] + 5)
 			{
-				throw new InvalidDataException($"HEX line {lineNumber}: byte count declares {array[0]} data bytes, but the record length does not match.");
+				throw new InvalidDataException($"HEX line {lineNumber}: byte count declares {record[0]} data bytes, but the record length does not match.");
 			}
-			int num3 = 0;
-			for (int j = 0; j < array.Length; j++)
+			int checksum = 0;
+			for (int j = 0; j < record.Length; j++)
 			{
-				num3 = (num3 + array[j]) & 0xFF;
+				checksum = (checksum + record[j]) & 0xFF;
 			}
-			if (num3 != 0)
+			if (checksum != 0)
 			{
 				throw new InvalidDataException($"HEX line {lineNumber}: checksum validation failed.");
 			}
-			return array;
+			return record;
 		}
 
 		private void ResetLoadedFirmware()
@@ -421,20 +418,20 @@ namespace DalleNo
 			txtFile.Text = "Loading ......";
 			try
 			{
-				string text = Properties.Settings.Default.FirmwareServerUrl + cmbFile.Text + ".jpg";
-				string text2 = Path.Combine(Application.StartupPath, "temp.ini");
-				FileInfo fileInfo = new FileInfo(text2);
+				string url = Properties.Settings.Default.FirmwareServerUrl + cmbFile.Text + ".jpg";
+				string tempFile = Path.Combine(Application.StartupPath, "temp.ini");
+				FileInfo fileInfo = new FileInfo(tempFile);
 				if (fileInfo.Exists)
 				{
 					fileInfo.Delete();
 				}
-				if (URLDownloadToFile(null, text, text2, 0, IntPtr.Zero) != 0)
+				if (URLDownloadToFile(null, url, tempFile, 0, IntPtr.Zero) != 0)
 				{
 					ResetLoadedFirmware();
 					txtFile.AppendText("\nCan not download the website file!\nCheck your internet connection!");
 					return;
 				}
-				FunctionOpenFile(text2);
+				LoadFirmwareFile(tempFile);
 				firmware_file_name = cmbFile.Text;
 				txtFile.AppendText("\nLoad " + cmbFile.Text + " firmware successfully!");
 				fileInfo.Delete();
@@ -449,12 +446,12 @@ namespace DalleNo
 		private void cmdFlash_Click(object sender, EventArgs e)
 		{
 			txtFile.Text = "Flashing ESC firmware list now......";
-			string text = Properties.Settings.Default.FirmwareServerUrl + "updatefile.txt";
-			string text2 = Application.StartupPath.ToString() + "/updatefile.ini";
-			if (URLDownloadToFile(null, text, text2, 0, IntPtr.Zero) == 0)
+			string url = Properties.Settings.Default.FirmwareServerUrl + "updatefile.txt";
+			string listFile = Application.StartupPath + "/updatefile.ini";
+			if (URLDownloadToFile(null, url, listFile, 0, IntPtr.Zero) == 0)
 			{
 				txtFile.AppendText("\nFlashed the list of ESC firmware sucessfully!");
-				MyOpenFileFunction(Application.StartupPath.ToString() + "/updatefile.ini");
+				LoadFirmwareList(listFile);
 			}
 			else
 			{
@@ -479,17 +476,17 @@ namespace DalleNo
 			}
 		}
 
-		private void MyOpenFileFunction(string sFile)
+		private void LoadFirmwareList(string sFile)
 		{
-			string text = "";
+			string line;
 			try
 			{
 				using (StreamReader streamReader = new StreamReader(sFile))
 				{
 					cmbFile.Items.Clear();
-					while ((text = streamReader.ReadLine()) != null)
+					while ((line = streamReader.ReadLine()) != null)
 					{
-						cmbFile.Items.Add(text);
+						cmbFile.Items.Add(line);
 					}
 				}
 			}
@@ -508,19 +505,19 @@ namespace DalleNo
 					return;
 				}
 
-				int num = SerialPort1.BytesToRead;
-				Console.WriteLine($"串口可读取字节数: {num}");
+				int byteCount = SerialPort1.BytesToRead;
+				Console.WriteLine($"串口可读取字节数: {byteCount}");
 				
 				if (iWaitChar == 1)
 				{
-					num = 1;
+					byteCount = 1;
 					Console.WriteLine("等待单个字符");
 				}
 
-				byte[] array = new byte[num];
-				SerialPort1.Read(array, 0, num);
-				string sCmd = Encoding.ASCII.GetString(array);
-				Console.WriteLine("收到命令: " + sCmd + ", 字节数组: " + BitConverter.ToString(array));
+				byte[] received = new byte[byteCount];
+				SerialPort1.Read(received, 0, byteCount);
+				string sCmd = Encoding.ASCII.GetString(received);
+				Console.WriteLine("收到命令: " + sCmd + ", 字节数组: " + BitConverter.ToString(received));
 
 				switch (sCmd)
 				{
@@ -669,20 +666,18 @@ namespace DalleNo
 
 		private void ChipInfo(string sInfo)
 		{
-			int num = sInfo.IndexOf("d");
-			if (num != -1 && num != 0)
+			int index = sInfo.IndexOf("d");
+			if (index != -1 && index != 0)
 			{
-				sInfo = sInfo.Substring(num - 1, 3);
-				string s3 = sInfo.Substring(2, 1);
-				byte[] bytes = Encoding.ASCII.GetBytes(s3);
+				sInfo = sInfo.Substring(index - 1, 3);
+				byte[] bytes = Encoding.ASCII.GetBytes(sInfo.Substring(2, 1));
 				string sMsg = "Connected to ESC OK\nThe ESC's bootloader version is 1." + (bytes[0] - 101).ToString();
 				this.Invoke((EventHandler)delegate
 				{
 					ProgressBar1.Value = 0;
 					lblPercent.Text = "0%";
 					txtFile.ForeColor = Color.Green;
-					RichTextBox richTextBox = txtFile;
-					richTextBox.Text = richTextBox.Text + "\n" + sMsg;
+					txtFile.Text += "\n" + sMsg;
 				});
 				this.Invoke((EventHandler)delegate
 				{
@@ -694,10 +689,10 @@ namespace DalleNo
 			}
 		}
 
-		private void Delay(int mm)
+		private void Delay(int milliseconds)
 		{
-			DateTime d = DateTime.Now;
-			while (d.AddMilliseconds(mm) > DateTime.Now)
+			DateTime start = DateTime.Now;
+			while (start.AddMilliseconds(milliseconds) > DateTime.Now)
 			{
 				Application.DoEvents();
 			}
@@ -713,51 +708,50 @@ namespace DalleNo
 				return;
 			}
 
-			byte[] array = new byte[2];
+			byte[] packet = new byte[2];
 			if (iPage > iPageMax)
 			{
 				Console.WriteLine($"页码 {iPage} 超过最大页数 {iPageMax}，发送结束标记");
-				array[0] = byte.MaxValue;
-				array[1] = byte.MaxValue;
-				SerialPort1.Write(array, 0, 2);
+				packet[0] = byte.MaxValue;
+				packet[1] = byte.MaxValue;
+				SerialPort1.Write(packet, 0, 2);
 				return;
 			}
 
-			byte b2 = (byte)(iPage / 256);
-			array[0] = b2;
-			b2 = (byte)(iPage % 256);
-			array[1] = b2;
-			Console.WriteLine("发送页码: " + BitConverter.ToString(array));
-			SerialPort1.Write(array, 0, 2);
+			packet[0] = (byte)(iPage / 256);
+			packet[1] = (byte)(iPage % 256);
+			Console.WriteLine("发送页码: " + BitConverter.ToString(packet));
+			SerialPort1.Write(packet, 0, 2);
 
-			byte b = (byte)(array[0] + array[1]);
+			byte checksum = (byte)(packet[0] + packet[1]);
 			Delay(5);
 
-			array = new byte[65];
-			int num = iPage * iPageByte;
-			Console.WriteLine($"开始位置: {num}, 页大小: {iPageByte}");
+			packet = new byte[65];
+			int start = iPage * iPageByte;
+			Console.WriteLine($"开始位置: {start}, 页大小: {iPageByte}");
 			
 			int i;
 			for (i = 0; i < iPageByte; i++)
 			{
-				if (num + i < FlashBuf.Length)
+				byte dataByte;
+				if (start + i < FlashBuf.Length)
 				{
-					b2 = FlashBuf[num + i];
+					dataByte = FlashBuf[start + i];
 				}
 				else
 				{
-					b2 = byte.MaxValue;
+					dataByte = byte.MaxValue;
 				}
-				array[i] = b2;
-				b += b2;
+				packet[i] = dataByte;
+				checksum += dataByte;
 			}
-			array[i] = b;
-			Console.WriteLine($"数据CRC: 0x{b:X2}");
+			packet[i] = checksum;
+			Console.WriteLine($"数据CRC: 0x{checksum:X2}");
 			
-			Console.WriteLine($"发送数据长度: {array.Length} bytes");
+			Console.WriteLine($"发送数据长度: {packet.Length} bytes");
 			try
 			{
-				SerialPort1.Write(array, 0, array.Length);
+				SerialPort1.Write(packet, 0, packet.Length);
 				Console.WriteLine("数据发送成功");
 			}
 			catch (Exception ex)
@@ -795,10 +789,10 @@ namespace DalleNo
 			{
 				if (m.Msg == WM_DEVICECHANGE)
 				{
-					int num = m.WParam.ToInt32();
-					if (num > DBT_CONFIGCHANGECANCELED)
+					int eventType = m.WParam.ToInt32();
+					if (eventType > DBT_CONFIGCHANGECANCELED)
 					{
-						switch (num)
+						switch (eventType)
 						{
 						case 32768:
 							InitPortNames();
