@@ -446,7 +446,7 @@ namespace DalleNo
             ESC_Manufacture_Date_textBox.Text = FormatManufactureDate(byteData[44], byteData[45]);
             // The usage count is stored little-endian. For example, bytes 46=0x2C and 47=0x01 give
             // 300.
-            work_times_numericUpDown.Value = (decimal)((byteData[47] * 256) + byteData[46]);
+            work_times_numericUpDown.Value = (byteData[47] * 256) + byteData[46];
             ShowByteDataRepairWarning(byteDataRepairs);
         }
 
@@ -875,21 +875,21 @@ namespace DalleNo
                     Console.WriteLine("----- End of Data -----");
 
 
-                    byte checkdata = 0;
-                    int watchlength = (bytesToRead - 1) / 2;
+                    byte checksum = 0;
+                    int pairCount = (bytesToRead - 1) / 2;
 
-                    for (int i = 0; i < watchlength; i++)
+                    for (int i = 0; i < pairCount; i++)
                     {
-                        checkdata = (byte)(checkdata + temp[2 * i]);
-                        checkdata = (byte)(checkdata + temp[2 * i + 1]);
+                        checksum = (byte)(checksum + temp[2 * i]);
+                        checksum = (byte)(checksum + temp[2 * i + 1]);
                     }
 
                     // The last byte is a checksum: the low 8 bits of the sum of every byte before
-                    // it, taken in pairs. For a 161-byte packet, watchlength is 80, bytes 0..159
+                    // it, taken in pairs. For a 161-byte packet, pairCount is 80, bytes 0..159
                     // are summed and the total is compared with byte 160. For 129 bytes, bytes
                     // 0..127 are compared with byte 128. On a mismatch it sends "!" to ask again
                     // and returns to single-character mode.
-                    if (checkdata != temp[bytesToRead - 1])
+                    if (checksum != temp[bytesToRead - 1])
                     {
                         Console.WriteLine("CRC Error!");
                         SerialPort1.Write("!");
@@ -905,13 +905,13 @@ namespace DalleNo
 
                     for (int i = 0; i < byteData.Length; i++)
                     {
-                        byteData[i] = (byte)255;
+                        byteData[i] = 255;
                     }
 
                     // Each setting byte is the XOR of one pair of wire bytes. For example, the
                     // pair 0x5A, 0x5B decodes to 0x01. A 161-byte packet fills indices 0..79 and a
                     // 129-byte packet fills 0..63.
-                    for (int i = 0; i < watchlength; i++)
+                    for (int i = 0; i < pairCount; i++)
                     {
                         byteData[i] = (byte)(temp[2 * i] ^ temp[2 * i + 1]);
                     }
@@ -934,7 +934,7 @@ namespace DalleNo
                             }
                             else
                             {
-                                FileName[i] = (byte)255;
+                                FileName[i] = 255;
                             }
 
                             if (FileName[i] == 10)
@@ -945,11 +945,11 @@ namespace DalleNo
 
                         // GetEncoding("GB2312") needs that code page to be available on the
                         // platform, or it throws.
-                        System.String Firmware_file_name = System.Text.Encoding.GetEncoding("GB2312").GetString(FileName);
+                        string escFirmwareName = System.Text.Encoding.GetEncoding("GB2312").GetString(FileName);
 
                         this.Invoke((Action)delegate
                         {
-                            ESC_file_name_textBox.Text = Firmware_file_name;
+                            ESC_file_name_textBox.Text = escFirmwareName;
                         });
                     }
                     else
@@ -1138,7 +1138,7 @@ namespace DalleNo
 
         private void lnkInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\help.chm");
+            System.Diagnostics.Process.Start(Application.StartupPath + "\\help.chm");
         }
 
         private void LinkWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
