@@ -73,7 +73,7 @@ namespace DalleNo
             this.grpLVC = new System.Windows.Forms.GroupBox();
             this.rbnLVCReduce = new System.Windows.Forms.RadioButton();
             this.rbnLVCCutOff = new System.Windows.Forms.RadioButton();
-            this.grpThrottleCurve = new System.Windows.Forms.GroupBox();
+            this.grpBrakeType = new System.Windows.Forms.GroupBox();
             this.rbnBrakeNormal = new System.Windows.Forms.RadioButton();
             this.rbnBrakeProportional = new System.Windows.Forms.RadioButton();
             this.grpRotation = new System.Windows.Forms.GroupBox();
@@ -147,7 +147,7 @@ namespace DalleNo
             this.grpAcceleration.SuspendLayout();
             this.grpBatteryConfiguration.SuspendLayout();
             this.grpLVC.SuspendLayout();
-            this.grpThrottleCurve.SuspendLayout();
+            this.grpBrakeType.SuspendLayout();
             this.grpRotation.SuspendLayout();
             this.grpABSBraking.SuspendLayout();
             this.grpTimingMonitor.SuspendLayout();
@@ -336,7 +336,7 @@ namespace DalleNo
             this.tabSettings.Controls.Add(this.grpAcceleration);
             this.tabSettings.Controls.Add(this.grpBatteryConfiguration);
             this.tabSettings.Controls.Add(this.grpLVC);
-            this.tabSettings.Controls.Add(this.grpThrottleCurve);
+            this.tabSettings.Controls.Add(this.grpBrakeType);
             this.tabSettings.Controls.Add(this.grpRotation);
             this.tabSettings.Controls.Add(this.grpABSBraking);
             this.tabSettings.Controls.Add(this.grpTimingMonitor);
@@ -848,16 +848,16 @@ namespace DalleNo
             this.rbnLVCCutOff.Text = "Cut Off Power";
             this.rbnLVCCutOff.UseVisualStyleBackColor = true;
             // 
-            // grpThrottleCurve
+            // grpBrakeType
             // 
-            this.grpThrottleCurve.Controls.Add(this.rbnBrakeNormal);
-            this.grpThrottleCurve.Controls.Add(this.rbnBrakeProportional);
-            this.grpThrottleCurve.Location = new System.Drawing.Point(536, 176);
-            this.grpThrottleCurve.Name = "grpThrottleCurve";
-            this.grpThrottleCurve.Size = new System.Drawing.Size(210, 70);
-            this.grpThrottleCurve.TabIndex = 21;
-            this.grpThrottleCurve.TabStop = false;
-            this.grpThrottleCurve.Text = "Brake Type";
+            this.grpBrakeType.Controls.Add(this.rbnBrakeNormal);
+            this.grpBrakeType.Controls.Add(this.rbnBrakeProportional);
+            this.grpBrakeType.Location = new System.Drawing.Point(536, 176);
+            this.grpBrakeType.Name = "grpBrakeType";
+            this.grpBrakeType.Size = new System.Drawing.Size(210, 70);
+            this.grpBrakeType.TabIndex = 21;
+            this.grpBrakeType.TabStop = false;
+            this.grpBrakeType.Text = "Brake Type";
             // 
             // rbnBrakeNormal
             // 
@@ -1600,8 +1600,8 @@ namespace DalleNo
             this.grpABSBraking.PerformLayout();
             this.grpRotation.ResumeLayout(false);
             this.grpRotation.PerformLayout();
-            this.grpThrottleCurve.ResumeLayout(false);
-            this.grpThrottleCurve.PerformLayout();
+            this.grpBrakeType.ResumeLayout(false);
+            this.grpBrakeType.PerformLayout();
             this.grpLVC.ResumeLayout(false);
             this.grpLVC.PerformLayout();
             this.grpBatteryConfiguration.ResumeLayout(false);
@@ -1692,7 +1692,7 @@ namespace DalleNo
         private System.Windows.Forms.GroupBox grpLVC;
         private System.Windows.Forms.RadioButton rbnLVCReduce;
         private System.Windows.Forms.RadioButton rbnLVCCutOff;
-        private System.Windows.Forms.GroupBox grpThrottleCurve;
+        private System.Windows.Forms.GroupBox grpBrakeType;
         private System.Windows.Forms.RadioButton rbnBrakeNormal;
         private System.Windows.Forms.RadioButton rbnBrakeProportional;
         private System.Windows.Forms.GroupBox grpRotation;

@@ -84,7 +84,7 @@ namespace DalleNo
 					{
 						Array.Copy(decryptedData, byteData, byteData.Length);
 						ReadValues();
-						foreach (Control control in grpThrottleCurve.Controls)
+						foreach (Control control in grpBrakeType.Controls)
 						{
 							if (control is RadioButton radioButton && radioButton.Checked)
 							{
@@ -143,7 +143,7 @@ namespace DalleNo
 					{
 						Array.Copy(decryptedData, byteData, byteData.Length);
 						ReadValues();
-						foreach (Control control in grpThrottleCurve.Controls)
+						foreach (Control control in grpBrakeType.Controls)
 						{
 							if (control is RadioButton radioButton && radioButton.Checked)
 							{

@@ -360,7 +360,7 @@ namespace DalleNo
             }
 
             // Brake type
-            foreach (Control control in grpThrottleCurve.Controls)
+            foreach (Control control in grpBrakeType.Controls)
             {
                 if (control is RadioButton rb && rb.TabIndex == (byteData[24] - 1))
                 {
@@ -578,7 +578,7 @@ namespace DalleNo
             byteData[23] = (byte)(cmbEndPoint.SelectedIndex + 1);
 
             // Rotation & Brake type & ABS
-            foreach (Control control in grpThrottleCurve.Controls)
+            foreach (Control control in grpBrakeType.Controls)
             {
                 if (control is RadioButton rb && rb.Checked)
                 {
